@@ -1,0 +1,33 @@
+using System;
+using System.ServiceModel;
+using RoutingService.Common;
+
+namespace RoutingServiceClient
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+
+            // Default BasicHttpBinding uses no security, so the key travels in plain text over
+            // HTTP.
+            BasicHttpBinding binding = new BasicHttpBinding();
+            EndpointAddress address = new EndpointAddress("http://localhost/routingservice/RoutingService.StoredConnectionStringService.svc");
+            var chf = new ChannelFactory<IConnectionStringService>(binding, address);
+            var ch = chf.CreateChannel();
+
+            // Blocking call over the channel; the channel is closed only after it returns, so if
+            // the call throws, Close and Dispose are skipped.
+            var resp = ch.GetConnectionString("RoutingService", "<api-key>", "DefaultConnectionString");
+
+            (ch as IClientChannel).Close();
+            (ch as IClientChannel).Dispose();
+
+            
+            Console.WriteLine(resp);
+            // Keeps the console window open until a key is pressed.
+            Console.ReadKey();
+
+        }
+    }
+}
