@@ -16,12 +16,22 @@ namespace RoutingServiceClient
             var chf = new ChannelFactory<IConnectionStringService>(binding, address);
             var ch = chf.CreateChannel();
 
-            // Blocking call over the channel; the channel is closed only after it returns, so if
-            // the call throws, Close and Dispose are skipped.
-            var resp = ch.GetConnectionString("RoutingService", "<api-key>", "DefaultConnectionString");
+            // Blocking call over the channel; the channel and the factory are closed after it
+            // returns, or aborted when it throws.
+            ConnectionString resp;
+            try
+            {
+                resp = ch.GetConnectionString("RoutingService", "<api-key>", "DefaultConnectionString");
 
-            (ch as IClientChannel).Close();
-            (ch as IClientChannel).Dispose();
+                (ch as IClientChannel).Close();
+                (ch as IClientChannel).Dispose();
+                chf.Close();
+            }
+            catch
+            {
+                chf.Abort();
+                throw;
+            }
 
             
             Console.WriteLine(resp);
