@@ -1,5 +1,5 @@
 // Stand-in for IIS, which is not here: a plain console host that serves the service at the
-// address IIS would, with 005_RoutingService/Web.config as its configuration file.
+// address IIS would, with RoutingService/Web.config as its configuration file.
 using System;
 using System.ServiceModel;
 using RoutingService.Common;
