@@ -95,7 +95,7 @@ namespace RoutingService.Common
         public override string ToString()
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-            builder.DataSource = DataSource ?? string.Empty; ;
+            builder.DataSource = DataSource ?? string.Empty;
             builder.InitialCatalog = InitialCatalog ?? string.Empty;
             builder.UserID = UserId ?? string.Empty;
             builder.Password = Password ?? string.Empty;

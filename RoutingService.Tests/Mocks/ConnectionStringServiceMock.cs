@@ -18,7 +18,7 @@ namespace RoutingService.Tests.Mocks
 		{
 			// Replaces the base class's store with a single sample entry, so lookups never leave
 			// the test.
-			_ConnectionStrings = new System.Collections.Generic.Dictionary<string, ConnectionString>();
+			_ConnectionStrings = new Dictionary<string, ConnectionString>();
 			_ConnectionStrings.Add("DefaultConnectionString", new ConnectionString(
 				new SqlConnectionStringBuilder("Data Source=myServerAddress;Initial Catalog=myDataBase;User Id=myUsername;Password=myPassword;")));
 		}
